@@ -1,0 +1,23 @@
+using System;
+using System.Collections;
+using UnityEngine;
+
+#pragma warning disable 109
+
+[Serializable]
+public class CityDestructor : MonoBehaviour
+{
+	public IEnumerator OnTriggerExit ( Collider other )
+	{
+		if (other.tag == "Player")
+		{
+			// Removes the whole parent piece one second after the player leaves.
+			yield return (object) new WaitForSeconds(1);
+			UnityEngine.Object.Destroy(transform.parent.gameObject);
+		}
+	}
+	
+	public void Main ()
+	{
+	}
+}

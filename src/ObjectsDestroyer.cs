@@ -1,0 +1,25 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class ObjectsDestroyer : MonoBehaviour
+{
+	public ObjectsDestroyer ()
+	{
+	}
+	
+	/// <summary>
+	/// Removes only objects tagged RoadBlock that enter this trigger.
+	/// </summary>
+	public virtual void OnTriggerEnter (Collider other)
+	{
+		if (other.tag == "RoadBlock") {
+			UnityEngine.Object.Destroy (other.gameObject);
+		}
+	}
+	
+	public virtual void Main ()
+	{
+	}
+}

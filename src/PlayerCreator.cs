@@ -1,0 +1,44 @@
+using UnityEngine;
+using Boo.Lang;
+
+[System.Serializable]
+public class PlayerCreator : MonoBehaviour
+{
+	public GameObject Player01;
+	public GameObject Player02;
+	public GameObject Player03;
+	public GameObject Player04;
+	
+	/// <summary>
+	/// Spawns the car matching Controller.Player (1 to 4) as a sibling of this object. Any other
+	/// value spawns nothing.
+	/// </summary>
+	public virtual void Start()
+	{
+		if(Controller.Player == 1)
+		{
+			GameObject EffectAdd = (GameObject) Object.Instantiate(Player01);
+			EffectAdd.transform.parent = transform.parent;
+		}
+		else if(Controller.Player == 2)
+		{
+			GameObject EffectAdd = (GameObject) Object.Instantiate(Player02);
+			EffectAdd.transform.parent = transform.parent;
+		}
+		else if(Controller.Player == 3)
+		{
+			GameObject EffectAdd = (GameObject) Object.Instantiate(Player03);
+			EffectAdd.transform.parent = transform.parent;
+		}
+		else if(Controller.Player == 4)
+		{
+			GameObject EffectAdd = (GameObject) Object.Instantiate(Player04);
+			EffectAdd.transform.parent = transform.parent;
+		}
+	}
+	 
+	
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+[System.Serializable]
+public class TimerController : MonoBehaviour {
+	
+
+	public virtual void Update () {
+		// The display is refreshed every frame from the shared countdown.
+		guiText.text = Controller.time.ToString();
+	}
+}
