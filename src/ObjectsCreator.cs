@@ -10,7 +10,7 @@ public class ObjectsCreator : MonoBehaviour
 	public GameObject[] roadBlocks;
 	public int roadBlocksQTY;
 	public float interval;
-	public float intervalA;
+	public static float intervalA;
 	public float intervalB;
 	public float laneChange;
 	public float position01;
@@ -22,7 +22,7 @@ public class ObjectsCreator : MonoBehaviour
 	{
 		this.roadBlocksQTY = 1;
 		this.interval = 1f;
-		this.intervalA = 1f;
+		intervalA = 1f;
 		this.intervalB = 1f;
 	}
 	
@@ -32,7 +32,7 @@ public class ObjectsCreator : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator Start ()
 	{
-		this.interval = UnityEngine.Random.Range (this.intervalA, this.intervalB);
+		this.interval = UnityEngine.Random.Range (intervalA, this.intervalB);
 		yield return new WaitForSeconds (this.interval);
 		StartCoroutine_Auto (this.Restart ());
 	}

@@ -38,7 +38,7 @@ public class SpeedXController : MonoBehaviour {
 			speedXShowFont.GetComponent<Animation>().Play();
 			Controller.x++;
 			Controller.Speed += 2;
-			RoadBlocksCreator.intervalA -= 0.16f;
+			ObjectsCreator.intervalA -= 0.16f;
 		}
 		// Calling Start again schedules the next 10-second step, including after a crash.
 		Start();
