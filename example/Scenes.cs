@@ -239,11 +239,11 @@ public static class Scenes
 		GameObject loadingHome = Engine.Prefab(Text("BackGroundLoadingHome", "LOADING"));
 		Add<BackGroundLoadingHome>(loadingHome);
 		GameObject root = Make("ScoreTable");
-		Add<ScoreTableTotal>(Text("Total", "", root), t => t.newHighScore = Engine.Prefab(Text("NewHighScore", "NEW RECORD!")));
-		Add<ScoreTableScore>(Text("Score", "", root));
-		Add<ScoreTableDistance>(Text("Distance", "", root));
-		Add<ScoreTableRecord>(Text("Record", "", root));
-		Add<ScoreTableTotalMoney>(Text("TotalMoney", "", root));
+		Add<ScoreTableTotal>(Text("ScoreTableTotal", "", root), t => t.newHighScore = Engine.Prefab(Text("NewHighScore", "NEW RECORD!")));
+		Add<ScoreTableScore>(Text("ScoreTableScore", "", root));
+		Add<ScoreTableDistance>(Text("ScoreTableDistance", "", root));
+		Add<ScoreTableRecord>(Text("ScoreTableRecord", "", root));
+		Add<ScoreTableTotalMoney>(Text("ScoreTableTotalMoney", "", root));
 		Add<ScoreTableButtonRestart>(Button("ButtonRestart", 40, 120, 120, 60, root), b => { b.ShowAds = ads; b.BackGroundLoading = loading; });
 		Add<ScoreTableButtonHome>(Button("ButtonHome", 180, 120, 120, 60, root), b => { b.ShowAds = ads; b.BackGroundLoadingHome = loadingHome; });
 		Add<ScoreTableButtonNextLevel>(Button("ButtonNextLevel", 320, 120, 120, 60, root), b => b.backGroundLoading = loading);
@@ -300,6 +300,7 @@ public static class Scenes
 			p.MessageMoneySmall = Message<MessageMoneySmall>("MessageMoneySmall", "+$ 10");
 			p.MessageMoneyMedium = Message<MessageMoneyMedium>("MessageMoneyMedium", "+$ 100");
 			p.MessageTimesAdd = Message<MessageMoneyBig>("MessageTimesAdd", "X +1");
+			p.MessageTime30 = Message<MessageTime30>("MessageTime30", "+30 s");
 		});
 		Add<PlayerHandleCharacter>(player);
 		GameObject destroyer = Make("ObjectsDestroyer", rig, 0, -2, -4);
@@ -321,7 +322,7 @@ public static class Scenes
 			o.intervalB = 1.5f;
 			o.position01 = -1.5f; o.position02 = -0.5f; o.position03 = 0.5f; o.position04 = 1.5f;
 		});
-		GameObject points = Make("PointsCreator", null, 0, 0, 14);
+		GameObject points = Make("PointsCreator", null, -1.5f, 0, 14);
 		Add<EmitterSpeedController>(points, e => { e.player = player; e.distanceFromPlayer = 14; });
 		Add<PointsCreator>(points, p =>
 		{

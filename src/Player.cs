@@ -40,6 +40,7 @@ public class Player : MonoBehaviour
 	public GameObject MessageMoneySmall;
 	public GameObject MessageMoneyMedium;
 	public GameObject MessageTimesAdd;
+	public GameObject MessageTime30;
 	public AnimationClip jump01;
 	public AnimationClip jump02;
 	public AnimationClip jump03;
@@ -382,6 +383,12 @@ public class Player : MonoBehaviour
 		}
 	}
 	 
+	
+	//add 30 seconds, which the message hands on to the countdown
+	public virtual void AddTime30()
+	{
+		Instantiate(MessageTime30);
+	}
 	
 	public virtual void Trick()
 	{

@@ -8,4 +8,8 @@ public class TimerController : MonoBehaviour {
 		// The display is refreshed every frame from the shared countdown.
 		guiText.text = Controller.time.ToString();
 	}
+	
+	public virtual void AddTime30 () {
+		Controller.time += 30;
+	}
 }
