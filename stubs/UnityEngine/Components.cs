@@ -43,7 +43,6 @@ namespace UnityEngine
 
 	public class AudioSource : Behaviour
 	{
-		public AudioClip clip;
 		public float pitch = 1;
 		public bool isPlaying;
 

@@ -35,11 +35,6 @@ namespace UnityEngine
 			GameObject go = o as GameObject ?? ((Component) o).gameObject;
 			go.kept = true;
 		}
-
-		public override string ToString ()
-		{
-			return name;
-		}
 	}
 
 	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
@@ -113,7 +108,7 @@ namespace UnityEngine
 		public GameObject gameObject { get; internal set; }
 		public Transform transform { get { return gameObject.transform; } }
 		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
-		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
+		public string tag { get { return gameObject.tag; } }
 
 		public Component GetComponent (System.Type type)
 		{
