@@ -55,8 +55,10 @@ namespace UnityEngine
 					s.started = true;
 					Call(s, "Start");
 				}
-			foreach (MonoBehaviour s in Scripts(true))
-				Call(s, "FixedUpdate");
+			// As in the engine, a time scale of 0 stops the physics steps.
+			if (Time.deltaTime > 0)
+				foreach (MonoBehaviour s in Scripts(true))
+					Call(s, "FixedUpdate");
 			Triggers();
 			foreach (MonoBehaviour s in Scripts(true))
 				Call(s, "Update");
