@@ -29,17 +29,17 @@ namespace UnityEngine
 		// Takes an object and its children out of the scene, as a template for Instantiate.
 		public static GameObject Prefab (GameObject root)
 		{
-			root.prefab = true;
 			objects.Remove(root);
 			foreach (Transform child in root.transform.children)
 				Prefab(child.gameObject);
 			return root;
 		}
 
-		static IEnumerable<MonoBehaviour> Scripts (bool enabledOnly)
+		// The enabled scripts of the live objects, as they stand when the pass begins.
+		static IEnumerable<MonoBehaviour> Scripts ()
 		{
 			return objects.ToList().SelectMany(o => o.components.OfType<MonoBehaviour>().ToList())
-				.Where(s => !s.destroyed && !s.gameObject.destroyed && (s.enabled || !enabledOnly));
+				.Where(s => !s.destroyed && !s.gameObject.destroyed && s.enabled);
 		}
 
 		public static void Frame ()
@@ -49,7 +49,7 @@ namespace UnityEngine
 			Time.deltaTime = step * Time.timeScale;
 			Time.time += Time.deltaTime;
 			List<MonoBehaviour> fresh;
-			while ((fresh = Scripts(true).Where(s => !s.started).ToList()).Count > 0)
+			while ((fresh = Scripts().Where(s => !s.started).ToList()).Count > 0)
 				foreach (MonoBehaviour s in fresh)
 				{
 					s.started = true;
@@ -57,17 +57,17 @@ namespace UnityEngine
 				}
 			// As in the engine, a time scale of 0 stops the physics steps.
 			if (Time.deltaTime > 0)
-				foreach (MonoBehaviour s in Scripts(true))
+				foreach (MonoBehaviour s in Scripts())
 					Call(s, "FixedUpdate");
 			Triggers();
-			foreach (MonoBehaviour s in Scripts(true))
+			foreach (MonoBehaviour s in Scripts())
 				Call(s, "Update");
 			foreach (Coroutine c in coroutines.ToList())
 				if (c.owner.gameObject.destroyed || c.owner.destroyed)
 					coroutines.Remove(c);
 				else if (Time.time >= c.resumeAt - 1e-4)
 					Advance(c);
-			foreach (MonoBehaviour s in Scripts(true))
+			foreach (MonoBehaviour s in Scripts())
 				Call(s, "OnGUI");
 			foreach (Object o in destroyQueue.ToList())
 				Remove(o);
@@ -309,12 +309,17 @@ namespace UnityEngine
 		public static void IgnoreLayerCollision (int layer1, int layer2, bool ignore)
 		{
 			if (ignore)
-				ignored.Add((System.Math.Min(layer1, layer2), System.Math.Max(layer1, layer2)));
+				ignored.Add(Pair(layer1, layer2));
 		}
 
 		internal static bool Ignored (int layer1, int layer2)
 		{
-			return ignored.Contains((System.Math.Min(layer1, layer2), System.Math.Max(layer1, layer2)));
+			return ignored.Contains(Pair(layer1, layer2));
+		}
+
+		static (int, int) Pair (int layer1, int layer2)
+		{
+			return (System.Math.Min(layer1, layer2), System.Math.Max(layer1, layer2));
 		}
 	}
 

@@ -43,7 +43,7 @@ namespace UnityEngine
 	{
 		public string tag = "Untagged";
 		public int layer;
-		internal bool kept, prefab;
+		internal bool kept;
 		internal readonly List<Component> components = new List<Component>();
 
 		// A new object is live in the scene; Engine.Prefab turns it into a template.
