@@ -23,8 +23,8 @@ static class Game
 		foreach (Tuple<FieldInfo, object> field in initial)
 			if (!field.Item1.IsInitOnly)
 				field.Item1.SetValue(null, field.Item2);
-			else if (field.Item2 != null && field.Item2.GetType().GetMethod("Clear", Type.EmptyTypes) != null)
-				field.Item2.GetType().GetMethod("Clear", Type.EmptyTypes).Invoke(field.Item2, null);
+			else
+				field.Item2?.GetType().GetMethod("Clear", Type.EmptyTypes)?.Invoke(field.Item2, null);
 		PlayerPrefs.file = Path.Combine(Path.GetTempPath(), "game-tests-prefs.txt");
 		File.Delete(PlayerPrefs.file);
 		foreach ((string key, int value) pref in prefs)
