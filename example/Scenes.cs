@@ -282,7 +282,7 @@ public static class Scenes
 		Add<PlayerObject>(playerObject);
 		Make("PlayerShadow", player);
 		GameObject cameraPoint = Make("CameraPoint", player);
-		Add<Animation>(cameraPoint, a => a.clip = Clip("crashed"));
+		Add<Animation>(cameraPoint);
 		Add<CameraPoint>(cameraPoint, c => { c.turbo = Clip("turbo"); c.turboFinished = Clip("turboFinished"); c.stopped = Clip("stopped"); c.crashed = Clip("crashed"); });
 		Add<CameraPointHolder>(cameraPoint);
 		Add<PlayerCreator>(Make("PlayerCreator", player), p => { p.Player01 = cars[0]; p.Player02 = cars[1]; p.Player03 = cars[2]; p.Player04 = cars[3]; });
@@ -314,7 +314,7 @@ public static class Scenes
 		cityFirst.location = cityPrefabA;
 
 		GameObject blocks = Make("RoadBlocksCreator", null, 0, 0, 10);
-		Add<EmitterSpeedController>(blocks, e => e.player = player);
+		Add<EmitterSpeedController>(blocks);
 		Add<ObjectsCreator>(blocks, o =>
 		{
 			o.roadBlocks = new[] { Block<CollisionDown>("BlockLow"), Block<CollisionUp>("BlockHigh"), Block<CollisionUpDown>("BlockWall") };
@@ -323,7 +323,7 @@ public static class Scenes
 			o.position01 = -1.5f; o.position02 = -0.5f; o.position03 = 0.5f; o.position04 = 1.5f;
 		});
 		GameObject points = Make("PointsCreator", null, -1.5f, 0, 14);
-		Add<EmitterSpeedController>(points, e => { e.player = player; e.distanceFromPlayer = 14; });
+		Add<EmitterSpeedController>(points, e => e.distanceFromPlayer = 14);
 		Add<PointsCreator>(points, p =>
 		{
 			p.roadBlocks = new[] { Pickup<MoneyAddSmall>("Coin"), Pickup<MoneyAddMedium>("CoinBag"), Pickup<Multiplier>("Multiplier"),

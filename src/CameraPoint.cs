@@ -31,7 +31,7 @@ public class CameraPoint : MonoBehaviour
 	
 	public void Crashed ()
 	{
-		animation.Play();
+		animation.Play(crashed.name);
 	}
 	
 	public void Update ()

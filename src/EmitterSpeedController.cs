@@ -27,7 +27,7 @@ public class EmitterSpeedController : MonoBehaviour
 	
 	public void Update ()
 	{
-		if (!Controller.crashed)
+		if (start && !Controller.crashed)
 		{
 			Vector3 position = transform.position;
 			// Stays 10 units ahead of the player on z and stops moving after a crash.

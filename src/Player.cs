@@ -182,8 +182,12 @@ public class Player : MonoBehaviour
 			playerObject.animation.Play(crouch01.name);
 			// The crouch lasts 0.63 s, as long as a full jump.
 			yield return new WaitForSeconds(0.63f);
-			canCrouch = true;
-			canAct = true;
+			// After a crash during the crouch, the flags stay false, as after a jump.
+			if(!fall)
+			{
+				canCrouch = true;
+				canAct = true;
+			}
 		}
 	}
 	 

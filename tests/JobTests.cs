@@ -115,6 +115,9 @@ public class JobTests
 		Assert.NotEqual(0, Game.Find("PlayerCar").rigidbody.force.y);
 		Assert.Same(Game.Find("PlayerCar").transform, Game.Find("CarLights").transform.parent);
 		Assert.Null(Game.Find("MessageLetsGo"));
+		Quaternion wheel = Game.Find("WheelL").transform.localRotation;
+		Game.Do("wait 0.02");
+		Assert.Equal(6.4f, (Quaternion.Inverse(wheel) * Game.Find("WheelL").transform.localRotation).eulerAngles.x, 1);
 	}
 
 	[Fact]
