@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class LoadingObjective : MonoBehaviour
@@ -38,7 +37,7 @@ public class LoadingObjective : MonoBehaviour
 	
 	public virtual void Update ()
 	{
-		this.guiText.text = RuntimeServices.op_Addition (RuntimeServices.op_Addition ("$ ", this.objectiveShow.ToString ("f3")), " pts");
+		this.guiText.text = "$ " + this.objectiveShow.ToString ("f3") + " pts";
 	}
 	
 	public virtual void Main ()

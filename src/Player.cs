@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using Boo.Lang;
 
 /// <summary>
 /// Rider state. canAct is the lock shared by Jump and Crouch, so only one of them runs at a time.

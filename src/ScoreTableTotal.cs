@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -40,7 +39,7 @@ public class ScoreTableTotal : MonoBehaviour
 
 	public virtual void Update()
 	{
-		guiText.text = RuntimeServices.op_Addition("$ ", Controller.total.ToString());
+		guiText.text = "$ " + Controller.total.ToString();
 	}
 
 	public virtual void Crashed()
