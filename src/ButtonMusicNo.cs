@@ -11,11 +11,11 @@ public class ButtonMusicNo : MonoBehaviour
 		// Hidden for music 0 and shown for 1; any other value leaves it unchanged.
 		if (Controller.music == 0)
 		{
-			(GetComponent(typeof(GUITexture)) as GUITexture).enabled = false;
+			GetComponent<GUITexture>().enabled = false;
 		}
 		if (Controller.music == 1)
 		{
-			(GetComponent(typeof(GUITexture)) as GUITexture).enabled = true;
+			GetComponent<GUITexture>().enabled = true;
 		}
 	}
 	

@@ -24,7 +24,7 @@ public class CameraScript : MonoBehaviour
 	public IEnumerator Start ()
 	{
 		// Update does nothing until this 0.2 s wait ends and CameraPoint has been looked up.
-		yield return (object) new WaitForSeconds(0.2F);
+		yield return new WaitForSeconds(0.2F);
 		start = true;
 		cameraPoint = GameObject.Find("CameraPoint");
 	}

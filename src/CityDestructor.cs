@@ -12,7 +12,7 @@ public class CityDestructor : MonoBehaviour
 		if (other.tag == "Player")
 		{
 			// Removes the whole parent piece one second after the player leaves.
-			yield return (object) new WaitForSeconds(1);
+			yield return new WaitForSeconds(1);
 			UnityEngine.Object.Destroy(transform.parent.gameObject);
 		}
 	}

@@ -217,13 +217,13 @@ public class Controller : MonoBehaviour
 		Application.targetFrameRate = 800;
 		record = PlayerPrefs.GetInt("Record");
 		// Holds this scene for three seconds before the main menu opens.
-		yield return (object) new WaitForSeconds(3);
+		yield return new WaitForSeconds(3);
 		Application.LoadLevel("MenuMain");
 	}
 	
 	public void Pitch ()
 	{
-		(GetComponent(typeof(AudioSource)) as AudioSource).pitch = 1.0F;
+		GetComponent<AudioSource>().pitch = 1.0F;
 	}
 	
 	/// <summary>
@@ -232,7 +232,7 @@ public class Controller : MonoBehaviour
 	/// </summary>
 	public void PitchAdd ()
 	{
-		(GetComponent(typeof(AudioSource)) as AudioSource).pitch = (GetComponent(typeof(AudioSource)) as AudioSource).pitch + 0.0004F;
+		GetComponent<AudioSource>().pitch = GetComponent<AudioSource>().pitch + 0.0004F;
 	}
 	
 	/// <summary>
@@ -240,7 +240,7 @@ public class Controller : MonoBehaviour
 	/// </summary>
 	public IEnumerator GameEnd ()
 	{
-		yield return (object) new WaitForSeconds(2);
+		yield return new WaitForSeconds(2);
 		Application.LoadLevel("MenuMain");
 	}
 	

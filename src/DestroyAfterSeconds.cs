@@ -17,7 +17,7 @@ public class DestroyAfterSeconds : MonoBehaviour
 	public IEnumerator Start ()
 	{
 		// Lifetime is in whole seconds, three unless set otherwise in the inspector.
-		yield return (object) new WaitForSeconds(seconds);
+		yield return new WaitForSeconds(seconds);
 		UnityEngine.Object.Destroy(gameObject);
 	}
 	

@@ -19,7 +19,7 @@ public class DestroyCollider : MonoBehaviour
 		gameObject.layer = layer01;
 		// This setting is global: every object on this layer ignores the others on it.
 		Physics.IgnoreLayerCollision(layer01, layer01, true);
-		yield return (object) new WaitForSeconds(1);
+		yield return new WaitForSeconds(1);
 		UnityEngine.Object.Destroy(rigidbody);
 		UnityEngine.Object.Destroy(collider);
 	}

@@ -20,7 +20,7 @@ public class EmitterSpeedController : MonoBehaviour
 	
 	public IEnumerator Start ()
 	{
-		yield return (object) new WaitForSeconds(0.2F);
+		yield return new WaitForSeconds(0.2F);
 		start = true;
 		player = GameObject.Find("Player");
 	}

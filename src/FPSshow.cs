@@ -19,7 +19,7 @@ public class FPSshow : MonoBehaviour
 	
 	public void Start ()
 	{
-		if (!(bool) guiText)
+		if (!guiText)
 		{
 			MonoBehaviour.print("FramesPerSecond needs a GUIText component!");
 			enabled = false;

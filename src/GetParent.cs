@@ -10,7 +10,7 @@ public class GetParent : MonoBehaviour
 	public IEnumerator Start ()
 	{
 		// Waits briefly, then parents under PlayerCar, which has to exist by then.
-		yield return (object) new WaitForSeconds(0.01F);
+		yield return new WaitForSeconds(0.01F);
 		transform.parent = GameObject.Find("PlayerCar").transform;
 	}
 	

@@ -12,7 +12,7 @@ public class LevelDestructor : MonoBehaviour
 		if (other.tag == "Player")
 		{
 			// Removes the parent piece one second after the player leaves.
-			yield return (object) new WaitForSeconds(1);
+			yield return new WaitForSeconds(1);
 			UnityEngine.Object.Destroy(transform.parent.gameObject);
 		}
 	}

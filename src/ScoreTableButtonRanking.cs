@@ -10,7 +10,7 @@ public class ScoreTableButtonRanking : MonoBehaviour
 		{
 			//back ground sound
 			audio.Play();
-			GoogleGPGS.Instance().SubmitScore("YOUR_LEADERBOARD_ID", Controller.@record);
+			GoogleGPGS.Instance().SubmitScore("YOUR_LEADERBOARD_ID", Controller.record);
 			GoogleGPGS.Instance().ShowLeaderboard("YOUR_LEADERBOARD_ID");
 		}
 	}
