@@ -36,15 +36,14 @@ public class CameraPoint : MonoBehaviour
 	
 	public void Update ()
 	{
-		bool condition = true;
 		// During turbo, moves back on local z at 0.5 units per second until -0.34; the return
 		// skips the branch below.
-		if (Controller.turbo == condition)
+		if (Controller.turbo)
 		{
 			if (!(transform.localPosition.z <= -0.34F))
 			{
 				Vector3 localPosition = transform.localPosition;
-				localPosition.z = transform.localPosition.z - 1 * Time.deltaTime / 2;
+				localPosition.z = transform.localPosition.z - Time.deltaTime / 2;
 				transform.localPosition = localPosition;
 				return;
 			}
@@ -55,7 +54,7 @@ public class CameraPoint : MonoBehaviour
 			if (!(transform.localPosition.z >= 0))
 			{
 				Vector3 localPosition = transform.localPosition;
-				localPosition.z = transform.localPosition.z + 1 * Time.deltaTime / 2;
+				localPosition.z = transform.localPosition.z + Time.deltaTime / 2;
 				transform.localPosition = localPosition;
 			}
 		}

@@ -31,8 +31,7 @@ public class CameraScript : MonoBehaviour
 	
 	public void Update ()
 	{
-		bool condition = true;
-		if (start == condition)
+		if (start)
 		{
 			// Follows CameraPoint on x, and by default sits 10 units above it and 10 behind.
 			Vector3 position = transform.position;

@@ -40,7 +40,7 @@ public class FPSshow : MonoBehaviour
 		// Refreshes every half second by default.
 		if (!(timeleft > 0))
 		{
-			guiText.text = "" + (accum / frames).ToString("f2");
+			guiText.text = (accum / frames).ToString("f2");
 			timeleft = updateInterval;
 			accum = 0.0F;
 			frames = 0;

@@ -17,10 +17,9 @@ public class LockAngles : MonoBehaviour
 	/// </summary>
 	public virtual void Update ()
 	{
-		int num = 0;
-		Vector3 vector = base.transform.eulerAngles;
-		vector.y = num;
-		base.transform.eulerAngles = vector;
+		Vector3 eulerAngles = base.transform.eulerAngles;
+		eulerAngles.y = 0;
+		base.transform.eulerAngles = eulerAngles;
 	}
 	
 	public virtual void Main ()

@@ -34,8 +34,6 @@ public class MagnetGUI : MonoBehaviour {
 	}
 	
 	public virtual void Update(){	
-		bool test;
-		test = true;
 		// SizeY keeps growing until it reaches 0.1.
 		if (!(SizeY >= 0.1f) ) {
 			SizeY += 4 * Time.deltaTime;
@@ -43,7 +41,7 @@ public class MagnetGUI : MonoBehaviour {
 
 		// The first frame with SizeY above zero starts MagnetEnd. Because canEnd is cleared,
 		// MagnetEnd starts only once.
-		if (!(SizeY <= 0) && canEnd == test) {
+		if (!(SizeY <= 0) && canEnd) {
 			canEnd = false;
 			StartCoroutine(MagnetEnd());
 		}
@@ -51,10 +49,8 @@ public class MagnetGUI : MonoBehaviour {
 	}
 
 	public virtual void OnGUI(){
-		bool test;
-		test = true;
 		// The bar is drawn only after the half-second delay in Start, and never after a crash.
-		if (canShow == test && !Controller.crashed)
+		if (canShow && !Controller.crashed)
 			GUI.Box (new Rect (positionX,positionY,SizeX,SizeY), string.Empty,this.mainSkin);
 	}
 	

@@ -40,42 +40,39 @@ public class ObjectsCreator : MonoBehaviour
 	{
 		// Only the first roadBlocksQTY prefabs are chosen from, so it must not exceed
 		// roadBlocks.Length.
-		GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate (this.roadBlocks [UnityEngine.Random.Range (0, this.roadBlocksQTY)]);
-		Vector3 vector = gameObject.transform.position;
-		Vector3 vector3 = gameObject.transform.position = new Vector3 (vector.x = this.transform.position.x, vector.y, vector.z);
+		GameObject roadBlock = (GameObject)UnityEngine.Object.Instantiate (this.roadBlocks [UnityEngine.Random.Range (0, this.roadBlocksQTY)]);
+		Vector3 position = roadBlock.transform.position;
+		position.x = this.transform.position.x;
 		// Obstacles sit at the spawner's position, raised 0.5 on y.
-		Vector3 vector6 = gameObject.transform.position = new Vector3 (vector3.x, vector3.y = this.transform.position.y + 0.5f, vector3.z);
-		Vector3 vector9 = gameObject.transform.position = new Vector3 (vector6.x, vector6.y, vector6.z = this.transform.position.z);
+		position.y = this.transform.position.y + 0.5f;
+		position.z = this.transform.position.z;
+		roadBlock.transform.position = position;
 		StartCoroutine_Auto (this.Start ());
 	}
 	
 	public virtual IEnumerator Restart ()
 	{
-		// With int bounds the max is excluded, so num is 1 to 4, one per lane field.
-		int num = UnityEngine.Random.Range (1, 5);
-		if (num == 1) {
-			float num2 = this.position01;
-			Vector3 vector = this.transform.position;
-			float num3 = vector.x = num2;
-			Vector3 vector3 = this.transform.position = vector;
+		// With int bounds the max is excluded, so lane is 1 to 4, one per lane field.
+		int lane = UnityEngine.Random.Range (1, 5);
+		if (lane == 1) {
+			Vector3 position = this.transform.position;
+			position.x = this.position01;
+			this.transform.position = position;
 		}
-		if (num == 2) {
-			float num4 = this.position02;
-			Vector3 vector6 = this.transform.position;
-			float num5 = vector6.x = num4;
-			Vector3 vector8 = this.transform.position = vector6;
+		if (lane == 2) {
+			Vector3 position = this.transform.position;
+			position.x = this.position02;
+			this.transform.position = position;
 		}
-		if (num == 3) {
-			float num6 = this.position03;
-			Vector3 vector11 = this.transform.position;
-			float num7 = vector11.x = num6;
-			Vector3 vector13 = this.transform.position = vector11;
+		if (lane == 3) {
+			Vector3 position = this.transform.position;
+			position.x = this.position03;
+			this.transform.position = position;
 		}
-		if (num == 4) {
-			float num8 = this.position04;
-			Vector3 vector16 = this.transform.position;
-			float num9 = vector16.x = num8;
-			Vector3 vector18 = this.transform.position = vector16;
+		if (lane == 4) {
+			Vector3 position = this.transform.position;
+			position.x = this.position04;
+			this.transform.position = position;
 		}
 		yield return new WaitForSeconds (0.1f);
 		this.Emitter ();

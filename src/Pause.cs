@@ -61,9 +61,8 @@ public class Pause : MonoBehaviour
 	
 	public virtual void OnGUI ()
 	{
-		bool flag = true;
 		GUI.skin = this.mainSkin;
-		if (Controller.isPaused == flag) {
+		if (Controller.isPaused) {
 			if (GUI.Button (new Rect (this.positionXMenu, this.positionYMenu, this.sizeXMenu, this.sizeYMenu), this.buttonMenuTexture)) {
 				AudioListener.volume = 1;
 				// Controller.volume returns to 5, while AudioListener.volume returns to 1.

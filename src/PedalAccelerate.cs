@@ -16,15 +16,13 @@ public class PedalAccelerate : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void Update () {
-		bool test;
-		test = true;
 		// Turbo switches on while the pedal texture is held and the speed is under 110. It
 		// switches off when the pedal is released or is not under the pointer.
 		if (Input.GetMouseButton(0) && guiTexture.HitTest(Input.mousePosition)){
 			if (!Controller.turbo && !(Controller.speed >= 110))
 				Controller.turbo = true;
 		}
-		else if (Controller.turbo == test)
+		else if (Controller.turbo)
 				Controller.turbo = false;		
 	}
 }

@@ -16,23 +16,23 @@ public class PlayerCreator : MonoBehaviour
 	{
 		if(Controller.Player == 1)
 		{
-			GameObject EffectAdd = (GameObject) Object.Instantiate(Player01);
-			EffectAdd.transform.parent = transform.parent;
+			GameObject car = (GameObject) Object.Instantiate(Player01);
+			car.transform.parent = transform.parent;
 		}
 		else if(Controller.Player == 2)
 		{
-			GameObject EffectAdd = (GameObject) Object.Instantiate(Player02);
-			EffectAdd.transform.parent = transform.parent;
+			GameObject car = (GameObject) Object.Instantiate(Player02);
+			car.transform.parent = transform.parent;
 		}
 		else if(Controller.Player == 3)
 		{
-			GameObject EffectAdd = (GameObject) Object.Instantiate(Player03);
-			EffectAdd.transform.parent = transform.parent;
+			GameObject car = (GameObject) Object.Instantiate(Player03);
+			car.transform.parent = transform.parent;
 		}
 		else if(Controller.Player == 4)
 		{
-			GameObject EffectAdd = (GameObject) Object.Instantiate(Player04);
-			EffectAdd.transform.parent = transform.parent;
+			GameObject car = (GameObject) Object.Instantiate(Player04);
+			car.transform.parent = transform.parent;
 		}
 	}
 	 

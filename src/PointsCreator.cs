@@ -46,12 +46,13 @@ public class PointsCreator : MonoBehaviour
 	
 	public virtual void Emitter ()
 	{
-		GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate (this.roadBlocks [UnityEngine.Random.Range (0, this.roadBlocksQTY)]);
-		Vector3 vector = gameObject.transform.position;
-		Vector3 vector3 = gameObject.transform.position = new Vector3 (vector.x = this.transform.position.x, vector.y, vector.z);
+		GameObject pickup = (GameObject)UnityEngine.Object.Instantiate (this.roadBlocks [UnityEngine.Random.Range (0, this.roadBlocksQTY)]);
+		Vector3 position = pickup.transform.position;
+		position.x = this.transform.position.x;
 		// Pickups spawn at the spawner's exact position, with no height offset and no lane change.
-		Vector3 vector6 = gameObject.transform.position = new Vector3 (vector3.x, vector3.y = this.transform.position.y, vector3.z);
-		Vector3 vector9 = gameObject.transform.position = new Vector3 (vector6.x, vector6.y, vector6.z = this.transform.position.z);
+		position.y = this.transform.position.y;
+		position.z = this.transform.position.z;
+		pickup.transform.position = position;
 		StartCoroutine_Auto (this.Start ());
 	}
 	
