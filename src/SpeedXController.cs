@@ -18,7 +18,7 @@ public class SpeedXController : MonoBehaviour {
 		player = GameObject.Find("Player");
 		speedXShow = GameObject.Find("SpeedXShow");
 		speedXShowFont = GameObject.Find("SpeedXShowFont");
-		StartCoroutine(Time01());
+		StartCoroutine(WaitForSpeedUp());
 		
 	}
 	
@@ -26,12 +26,12 @@ public class SpeedXController : MonoBehaviour {
 	/// Every 10 seconds without a crash, this plays the speed-up animation, raises the level and
 	/// speed, and cuts the road block interval by 0.16.
 	/// </summary>
-	public virtual IEnumerator Time01() {
+	public virtual IEnumerator WaitForSpeedUp() {
 		yield return new WaitForSeconds(10);	
-		Time2();
+		SpeedUp();
 	}
 	
-	public virtual void Time2(){
+	public virtual void SpeedUp(){
 		
 		if (!Controller.crashed){
 			speedXShow.GetComponent<Animation>().Play();
