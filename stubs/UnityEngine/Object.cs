@@ -110,11 +110,6 @@ namespace UnityEngine
 		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
 		public string tag { get { return gameObject.tag; } }
 
-		public Component GetComponent (System.Type type)
-		{
-			return gameObject.GetComponent(type);
-		}
-
 		public T GetComponent<T> () where T : Component
 		{
 			return gameObject.GetComponent<T>();
